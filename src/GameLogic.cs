@@ -355,6 +355,16 @@ public partial class GameLogic : MonoBehaviour {
 	private IOSBridge iosbrd;
 	
 	public int langNo;
+	public int FirstGame;
+
+	public string textCongrats = "Congratulations!";
+	public string textGreat = "Great!";
+	public string textNice = "Nice!";
+	public string textNumbers = "numbers";
+	public string textTapToStart = "∙ press any key to start ∙";
+	public string textTapToContinue = "∙ press any key to continue ∙";
+	public string textOhNo = "\nOh no! Equal numbers on connected nodes!\n";
+	public string textOhNoNewbie = "\nOh no! Equal numbers next to each other!\n";
 	
 	
 	public Animation GOMapAnim;
