@@ -177,10 +177,7 @@ public class Translations : MonoBehaviour
 	/// language.
 	/// </summary>
 	public string[] TrGOLevel = {"level"   						, "poziom"				,  "DE"				,   "niveau"			,	"レベル" , "关卡" 		,	"livello"			,	"nivel",   "CN", "RU", "PT"}; 
-	/// <summary>
-	/// This array has nine entries, not eleven, and it is indexed with the same lang as the others.
-	/// </summary>
-	string[] TrGOButtonQuit = {"quit" ,	"zamknij" , "Beenden" , "Sortie", "ゲームをやめる",	"退出", "Smettere", "Salir","退出遊戲"};
+	string[] TrGOButtonQuit = {"quit" ,	"zamknij" , "Beenden" , "Sortie", "ゲームをやめる",	"退出", "Smettere", "Salir","退出遊戲", "RU", "PT"};
 	/// <summary>
 	/// The colours are written as 0–255 RGB values divided by 255, because Unity's Color takes 0–1
 	/// floats. For example, 173/255 ≈ 0.678. Alpha defaults to 1.

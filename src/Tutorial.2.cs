@@ -49,10 +49,10 @@ public partial class Tutorial : MonoBehaviour {
 				GOT3RandomNumber.GetComponent<RectTransform>().anchoredPosition = new Vector2(0, -99.38f);
 				GOT4RandomNumber.GetComponent<RectTransform>().anchoredPosition = new Vector2(0, -99.38f);
 				GOT5RandomNumber.GetComponent<RectTransform>().anchoredPosition = new Vector2(0, -99.38f);
-				// The screen being left has its animation stopped by name. Only screens 1, 3 and 5
-				// have their animation started when entered; a forward move onto screen 2 or 4
-				// starts nothing.
+				// The screen being left has its animation stopped by name, and the screen entered
+				// has its own started by name.
 				StopCoroutine ("AnimTutScreen1");
+				StartCoroutine ("AnimTutScreen2");
 			}else if(isTutScreen2) {
 				EventSystem.current.SetSelectedGameObject(GOTutScreen3BntNext);
                 CurrentBntNext = GOTutScreen3BntNext;
@@ -86,6 +86,7 @@ public partial class Tutorial : MonoBehaviour {
 				GOT4RandomNumber.GetComponent<RectTransform>().anchoredPosition = new Vector2(0, -99.38f);
 				GOT5RandomNumber.GetComponent<RectTransform>().anchoredPosition = new Vector2(0, -99.38f);
 				StopCoroutine ("AnimTutScreen3");
+				StartCoroutine ("AnimTutScreen4");
 			}else if(isTutScreen4) {
 				EventSystem.current.SetSelectedGameObject(GOTutScreen5BntNext);
                 CurrentBntNext = GOTutScreen5BntNext;
@@ -139,6 +140,7 @@ public partial class Tutorial : MonoBehaviour {
 				GOT4RandomNumber.GetComponent<RectTransform>().anchoredPosition = new Vector2(0, -99.38f);
 				GOT5RandomNumber.GetComponent<RectTransform>().anchoredPosition = new Vector2(0, -99.38f);
 				StopCoroutine ("AnimTutScreen5");
+				StartCoroutine ("AnimTutScreen4");
 			}else if(isTutScreen4) {
 				EventSystem.current.SetSelectedGameObject(GOTutScreen3BntNext);
                 CurrentBntNext = GOTutScreen3BntNext;
@@ -172,6 +174,7 @@ public partial class Tutorial : MonoBehaviour {
 				GOT4RandomNumber.GetComponent<RectTransform>().anchoredPosition = new Vector2(0, -99.38f);
 				GOT5RandomNumber.GetComponent<RectTransform>().anchoredPosition = new Vector2(0, -99.38f);
 				StopCoroutine ("AnimTutScreen3");	
+				StartCoroutine ("AnimTutScreen2");
 			}else if(isTutScreen2) {
 				// Focus on screen 1 goes to its Next button, which keeps forward navigation
 				// reachable from the keyboard and gamepad.
@@ -256,6 +259,7 @@ public partial class Tutorial : MonoBehaviour {
 									GOT4RandomNumber.GetComponent<RectTransform>().anchoredPosition = new Vector2(0, -99.38f);
 									GOT5RandomNumber.GetComponent<RectTransform>().anchoredPosition = new Vector2(0, -99.38f);
 									StopCoroutine ("AnimTutScreen5");
+									StartCoroutine ("AnimTutScreen4");
 								}else if(isTutScreen4) {
                                     iTween.MoveTo (GOTutScreen1,iTween.Hash("x",(-2 * screenWidth),"time",0.5f,"easeType",iTween.EaseType.easeOutExpo));
                                     iTween.MoveTo (GOTutScreen2,iTween.Hash("x",(-1 * screenWidth),"time",0.5f,"easeType",iTween.EaseType.easeOutExpo));
@@ -285,6 +289,7 @@ public partial class Tutorial : MonoBehaviour {
 									GOT4RandomNumber.GetComponent<RectTransform>().anchoredPosition = new Vector2(0, -99.38f);
 									GOT5RandomNumber.GetComponent<RectTransform>().anchoredPosition = new Vector2(0, -99.38f);
 									StopCoroutine ("AnimTutScreen3");
+									StartCoroutine ("AnimTutScreen2");
 								}else if(isTutScreen2) {
                                     iTween.MoveTo (GOTutScreen1,iTween.Hash("x",0 ,"y", 0,"time",0.5f,"easeType",iTween.EaseType.easeOutExpo));
                                     iTween.MoveTo (GOTutScreen2,iTween.Hash("x", screenWidth,"y", 0,"time",0.5f,"easeType",iTween.EaseType.easeOutExpo));
@@ -324,6 +329,7 @@ public partial class Tutorial : MonoBehaviour {
 									GOT4RandomNumber.GetComponent<RectTransform>().anchoredPosition = new Vector2(0, -99.38f);
 									GOT5RandomNumber.GetComponent<RectTransform>().anchoredPosition = new Vector2(0, -99.38f);
 									StopCoroutine ("AnimTutScreen1");
+									StartCoroutine ("AnimTutScreen2");
 								}else if(isTutScreen2) {
                                     iTween.MoveTo (GOTutScreen1,iTween.Hash("x",(-2 * screenWidth),"time",0.5f,"easeType",iTween.EaseType.easeOutExpo));
                                     iTween.MoveTo (GOTutScreen2,iTween.Hash("x",(-1 * screenWidth),"time",0.5f,"easeType",iTween.EaseType.easeOutExpo));
@@ -353,6 +359,7 @@ public partial class Tutorial : MonoBehaviour {
 									GOT4RandomNumber.GetComponent<RectTransform>().anchoredPosition = new Vector2(0, -99.38f);
 									GOT5RandomNumber.GetComponent<RectTransform>().anchoredPosition = new Vector2(0, -99.38f);
 									StopCoroutine ("AnimTutScreen3");
+									StartCoroutine ("AnimTutScreen4");
 								}else if(isTutScreen4) {
                                     // Swiping forward from screen 4 lands on the last screen.
                                     // There is no forward branch for screen 5, so a swipe never

@@ -98,6 +98,7 @@ public partial class Tutorial : MonoBehaviour
 		GameObject GOinstanceTut2Text = Instantiate(GOfrom.transform.Find("Text").gameObject, GOfrom.GetComponent<RectTransform>().anchoredPosition, Quaternion.identity);
 		GOinstanceTut2Text.transform.SetParent(GOTutScreen2.transform, false);
 		GOinstanceTut2Text.tag = "TutClone";
+		GOinstanceTut2Text.transform.position = GOfrom.transform.position;
 		iTween.MoveTo(GOinstanceTut2Text, iTween.Hash("position", GOto.transform.position, "time", vanishTime, "easeType", iTween.EaseType.easeInOutCubic));
 		GOinstanceTut2Text.GetComponent<Text>().CrossFadeAlpha(0, vanishTime, false);
 		Destroy(GOinstanceTut2Text, vanishTime + 0.01f);
