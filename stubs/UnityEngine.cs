@@ -133,7 +133,7 @@ namespace UnityEngine {
 	/// Positions are offsets from the parent; rotation and the parent's scale are left out.
 	/// </summary>
 	public class Transform : Component {
-		public Transform parent { get; internal set; }
+		internal Transform parent;
 		internal List<Transform> children = new List<Transform> ();
 		public Vector3 localPosition;
 		public Vector3 localScale = Vector3.one;
@@ -431,11 +431,7 @@ namespace UnityEngine {
 			this.z = z;
 		}
 
-		public static Vector3 zero => new Vector3 (0f, 0f, 0f);
 		public static Vector3 one => new Vector3 (1f, 1f, 1f);
-		public static Vector3 up => new Vector3 (0f, 1f, 0f);
-		public static Vector3 right => new Vector3 (1f, 0f, 0f);
-		public float magnitude => (float)Math.Sqrt (x * x + y * y + z * z);
 
 		public static Vector3 operator + (Vector3 a, Vector3 b) => new Vector3 (a.x + b.x, a.y + b.y, a.z + b.z);
 		public static Vector3 operator - (Vector3 a, Vector3 b) => new Vector3 (a.x - b.x, a.y - b.y, a.z - b.z);
