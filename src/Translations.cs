@@ -357,9 +357,9 @@ public class Translations : MonoBehaviour
 		// the new language.
 		gl.UpdateTipOnLanguageChange ();
 
-		// This keeps this class's public copies in step with GameLogic's. textCongrats is not
-		// updated here.
+		// This keeps this class's public copies in step with GameLogic's.
 		textGreat = TrTextGreat [lang];
+		textCongrats = TrTextCongrats [lang];
 		textNice = TrTextNice [lang];
 		textNumbers = TrTextNumbers [lang];
 		textTapToStart = TrTextTapToStart [lang];

@@ -47,6 +47,7 @@ public partial class Tutorial : MonoBehaviour {
             GOT4Node5.transform.Find("Text").GetComponent<Text>().text = "0";
             GOT4Node6.transform.Find("Text").GetComponent<Text>().text = "0";
 
+            GOT4Node1.GetComponent<Image>().color = GrayColor;
             GOT4Node3.GetComponent<Image>().color = GrayColor;
             GOT4Node2.GetComponent<Image>().color = GrayColor;
             GOT4RandomNumber.GetComponent<Text>().text = "1";

@@ -195,9 +195,7 @@ public partial class Tutorial : MonoBehaviour {
 			GOT5RandomNumberClone3.transform.SetParent (GOTutScreen5.transform, false);
 			GOT5RandomNumberClone3.tag = "TutClone";
 			iTween.ScaleTo (GOT5RandomNumberClone3, Vector3.one * 0.5f, 1f);
-			// This flight takes 1.25 s but the clone is destroyed after 1.01 s, so it disappears
-			// before it reaches the node.
-			iTween.MoveTo (GOT5RandomNumberClone3, iTween.Hash ("position", GOT5Node2.transform.position, "time", 1.25f, "easeType", iTween.EaseType.easeInOutCubic));
+			iTween.MoveTo (GOT5RandomNumberClone3, iTween.Hash ("position", GOT5Node2.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
 			Destroy (GOT5RandomNumberClone3, 1.01f);
 			yield return new WaitForSeconds (1.01f);
 			GOT5Node2.transform.Find ("Text").GetComponent<Text> ().text = "3";

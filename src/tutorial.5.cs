@@ -277,7 +277,11 @@ public partial class Tutorial : MonoBehaviour {
 		
 		iTween.PunchScale(GOT2Node3, Vector3.one *(1.025f), 2.0f);
 		GOT2Node3.GetComponent<Image>().color = WonColor;
-		GOT2Node3.transform.Find("Text").GetComponent<Text>().text = "0";
+		if (altGameMode==0) {
+			GOT2Node3.transform.Find("Text").GetComponent<Text>().text = "0";
+		} else {
+			GOT2Node3.transform.Find("Text").GetComponent<Text>().text = "4";
+		}
 		
 		// A final hold keeps the result on screen before the coroutine ends.
 		yield return new WaitForSeconds(2.1f);

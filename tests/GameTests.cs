@@ -176,12 +176,16 @@ public class GameTests {
 
 	[Fact]
 	public void ScreenTwoDemoEndsWithNodeThreeWon () {
-		var scene = LaterLaunch ();
-		scene.Click ("tutorial");
-		Move (scene, "next");
-		scene.Wait (24f);
-		Assert.Equal (WonColor, Colour (scene.tutorial.GOT2Node3));
-		Assert.Equal ("0", Number (scene.tutorial.GOT2Node3));
+		// The alternate game mode leaves "4" in both merged cells.
+		foreach (var (mode, left) in new[] { (0, "0"), (1, "4") }) {
+			var scene = LaterLaunch ();
+			scene.gameLogic.altGameMode = mode;
+			scene.Click ("tutorial");
+			Move (scene, "next");
+			scene.Wait (24f);
+			Assert.Equal (WonColor, Colour (scene.tutorial.GOT2Node3));
+			Assert.Equal (left, Number (scene.tutorial.GOT2Node3));
+		}
 	}
 
 	[Fact]
@@ -224,6 +228,10 @@ public class GameTests {
 		Assert.Equal (FailureColor, Colour (t.GOT4Node1));
 		Assert.Equal (FailureColor, Colour (t.GOT4Node3));
 		Assert.True (t.GOT4bar13.activeSelf);
+		// A replay starts from the grey board again.
+		Move (scene, "next", "prev");
+		Assert.Equal (Colour (t.GOT4Node2), Colour (t.GOT4Node1));
+		Assert.NotEqual (FailureColor, Colour (t.GOT4Node1));
 	}
 
 	[Fact]
