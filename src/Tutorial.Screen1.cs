@@ -153,16 +153,16 @@ public partial class Tutorial : MonoBehaviour {
 				// The original number is hidden, and a clone of it flies to the node instead. The
 				// original stays at its anchor, ready to be reused for the next number.
 				GOT1RandomNumber.GetComponent<Text>().CrossFadeAlpha(0.0f, 0.0f, false);
-				GameObject GOT1RandomNumberClone6 = Instantiate(GOT1RandomNumber);
-				GOT1RandomNumberClone6.transform.SetParent (GOTutScreen1.transform, false);
+				GameObject GOT1RandomNumberClone1 = Instantiate(GOT1RandomNumber);
+				GOT1RandomNumberClone1.transform.SetParent (GOTutScreen1.transform, false);
 				// The clone is tagged TutClone, so it can be found by tag if the screen is
 				// restarted mid-flight.
-				GOT1RandomNumberClone6.tag = "TutClone";
-				iTween.ScaleTo(GOT1RandomNumberClone6, new Vector3 (1f, 1f, 1f) * 0.5f, 0.95f);
-				iTween.MoveTo(GOT1RandomNumberClone6,iTween.Hash("position",GOT1Node5.transform.position,"time",0.95f,"easeType",iTween.EaseType.easeInOutCubic));
+				GOT1RandomNumberClone1.tag = "TutClone";
+				iTween.ScaleTo(GOT1RandomNumberClone1, new Vector3 (1f, 1f, 1f) * 0.5f, 0.95f);
+				iTween.MoveTo(GOT1RandomNumberClone1,iTween.Hash("position",GOT1Node5.transform.position,"time",0.95f,"easeType",iTween.EaseType.easeInOutCubic));
 				// The clone is destroyed at 0.96 s, just after its 0.95 s move ends. The wait
 				// below matches that, so the node's value changes only once the clone is gone.
-				Destroy (GOT1RandomNumberClone6,0.96f);
+				Destroy (GOT1RandomNumberClone1,0.96f);
 				yield return new WaitForSeconds(0.96f);
 
                 // These are running totals on Node5: 1, then 1 + 2 = 3, then 3 + 1 = 4.
@@ -189,12 +189,12 @@ public partial class Tutorial : MonoBehaviour {
 				iTween.PunchScale(GOT1Node5,new Vector3(1f,1f,1f)*0.35f, 1.0f);
 				iTween.PunchScale(GOT1Node5Shadow,new Vector3(1f,1f,1f)*0.35f, 1.0f);
 				GOT1RandomNumber.GetComponent<Text>().CrossFadeAlpha(0.0f, 0.0f, false);
-				GameObject GOT1RandomNumberClone67373 = Instantiate(GOT1RandomNumber);
-				GOT1RandomNumberClone67373.transform.SetParent (GOTutScreen1.transform, false);
-				GOT1RandomNumberClone67373.tag = "TutClone";
-				iTween.ScaleTo(GOT1RandomNumberClone67373, new Vector3 (1f, 1f, 1f) * 0.5f, 0.95f);
-				iTween.MoveTo(GOT1RandomNumberClone67373,iTween.Hash("position",GOT1Node5.transform.position,"time",0.95f,"easeType",iTween.EaseType.easeInOutCubic));
-				Destroy (GOT1RandomNumberClone67373,0.96f);
+				GameObject GOT1RandomNumberClone2 = Instantiate(GOT1RandomNumber);
+				GOT1RandomNumberClone2.transform.SetParent (GOTutScreen1.transform, false);
+				GOT1RandomNumberClone2.tag = "TutClone";
+				iTween.ScaleTo(GOT1RandomNumberClone2, new Vector3 (1f, 1f, 1f) * 0.5f, 0.95f);
+				iTween.MoveTo(GOT1RandomNumberClone2,iTween.Hash("position",GOT1Node5.transform.position,"time",0.95f,"easeType",iTween.EaseType.easeInOutCubic));
+				Destroy (GOT1RandomNumberClone2,0.96f);
 				yield return new WaitForSeconds(0.96f);
 
 				// 1 + 2 = 3.
@@ -221,12 +221,12 @@ public partial class Tutorial : MonoBehaviour {
 				iTween.PunchScale(GOT1Node5Shadow,new Vector3(1f,1f,1f)*0.35f, 1.0f);
 				GOT1RandomNumber.GetComponent<Text>().CrossFadeAlpha(0.0f, 0.0f, false);
 				yield return new WaitForSeconds(0.01f);
-				GameObject GOT1RandomNumberClone927252 = Instantiate(GOT1RandomNumber);
-				GOT1RandomNumberClone927252.transform.SetParent (GOTutScreen1.transform, false);
-				GOT1RandomNumberClone927252.tag = "TutClone";
-				iTween.ScaleTo(GOT1RandomNumberClone927252, new Vector3 (1f, 1f, 1f) * 0.5f, 0.95f);
-				iTween.MoveTo(GOT1RandomNumberClone927252,iTween.Hash("position",GOT1Node5.transform.position,"time",0.95f,"easeType",iTween.EaseType.easeInOutCubic));
-				Destroy (GOT1RandomNumberClone927252,0.96f);
+				GameObject GOT1RandomNumberClone3 = Instantiate(GOT1RandomNumber);
+				GOT1RandomNumberClone3.transform.SetParent (GOTutScreen1.transform, false);
+				GOT1RandomNumberClone3.tag = "TutClone";
+				iTween.ScaleTo(GOT1RandomNumberClone3, new Vector3 (1f, 1f, 1f) * 0.5f, 0.95f);
+				iTween.MoveTo(GOT1RandomNumberClone3,iTween.Hash("position",GOT1Node5.transform.position,"time",0.95f,"easeType",iTween.EaseType.easeInOutCubic));
+				Destroy (GOT1RandomNumberClone3,0.96f);
 				yield return new WaitForSeconds(0.97f);
 
 				// 3 + 1 = 4. This is the target that Node4 and Node3 must add up to.
@@ -279,12 +279,12 @@ public partial class Tutorial : MonoBehaviour {
 				iTween.PunchScale(GOT1Node4,new Vector3(1f,1f,1f)*1.1f, 1.0f);
 				iTween.PunchScale(GOT1Node4Shadow,new Vector3(1f,1f,1f)*1.1f, 1.0f);
 				GOT1RandomNumber.GetComponent<Text>().CrossFadeAlpha(0.0f, 0.0f, false);
-				GameObject GOT1RandomNumberClone33511 = Instantiate(GOT1RandomNumber);
-				GOT1RandomNumberClone33511.transform.SetParent (GOTutScreen1.transform, false);
-				GOT1RandomNumberClone33511.tag = "TutClone";
-				iTween.ScaleTo(GOT1RandomNumberClone33511, new Vector3 (1f, 1f, 1f) * 0.5f, 0.95f);
-				iTween.MoveTo(GOT1RandomNumberClone33511,iTween.Hash("position",GOT1Node4.transform.position,"time",0.95f,"easeType",iTween.EaseType.easeInOutCubic));
-				Destroy (GOT1RandomNumberClone33511,0.96f);
+				GameObject GOT1RandomNumberClone4 = Instantiate(GOT1RandomNumber);
+				GOT1RandomNumberClone4.transform.SetParent (GOTutScreen1.transform, false);
+				GOT1RandomNumberClone4.tag = "TutClone";
+				iTween.ScaleTo(GOT1RandomNumberClone4, new Vector3 (1f, 1f, 1f) * 0.5f, 0.95f);
+				iTween.MoveTo(GOT1RandomNumberClone4,iTween.Hash("position",GOT1Node4.transform.position,"time",0.95f,"easeType",iTween.EaseType.easeInOutCubic));
+				Destroy (GOT1RandomNumberClone4,0.96f);
 				yield return new WaitForSeconds(0.97f);
 
 				// Node4 receives 3 and Node3 receives 1. Together they give 3 + 1 = 4, matching
@@ -313,12 +313,12 @@ public partial class Tutorial : MonoBehaviour {
 				iTween.PunchScale(GOT1Node3,new Vector3(1f,1f,1f)*0.35f, 1.0f);
 				iTween.PunchScale(GOT1Node3Shadow,new Vector3(1f,1f,1f)*0.35f, 1.0f);
 				GOT1RandomNumber.GetComponent<Text>().CrossFadeAlpha(0.0f, 0.0f, false);
-				GameObject GOT1RandomNumberClone6373 = Instantiate(GOT1RandomNumber);
-				GOT1RandomNumberClone6373.transform.SetParent (GOTutScreen1.transform, false);
-				GOT1RandomNumberClone6373.tag = "TutClone";
-				iTween.ScaleTo(GOT1RandomNumberClone6373, new Vector3 (1f, 1f, 1f) * 0.5f, 0.95f);
-				iTween.MoveTo(GOT1RandomNumberClone6373,iTween.Hash("position",GOT1Node3.transform.position,"time",0.95f,"easeType",iTween.EaseType.easeInOutCubic));
-				Destroy (GOT1RandomNumberClone6373,0.96f);
+				GameObject GOT1RandomNumberClone5 = Instantiate(GOT1RandomNumber);
+				GOT1RandomNumberClone5.transform.SetParent (GOTutScreen1.transform, false);
+				GOT1RandomNumberClone5.tag = "TutClone";
+				iTween.ScaleTo(GOT1RandomNumberClone5, new Vector3 (1f, 1f, 1f) * 0.5f, 0.95f);
+				iTween.MoveTo(GOT1RandomNumberClone5,iTween.Hash("position",GOT1Node3.transform.position,"time",0.95f,"easeType",iTween.EaseType.easeInOutCubic));
+				Destroy (GOT1RandomNumberClone5,0.96f);
 				yield return new WaitForSeconds(0.97f);
 
 				GOT1Node3.transform.Find ("Text").GetComponent<Text> ().text = "1";

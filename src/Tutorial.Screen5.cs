@@ -116,20 +116,20 @@ public partial class Tutorial : MonoBehaviour {
 			GOT5RandomNumber.GetComponent<Text> ().CrossFadeAlpha (0f, 0f, false);
 			// Instantiate copies the current state, so the clone starts at the resting spot, at
 			// full alpha in the layout values, showing the text just dealt.
-			GameObject GOT5RandomNumberClone2 = Instantiate (GOT5RandomNumber);
+			GameObject GOT5RandomNumberClone1 = Instantiate (GOT5RandomNumber);
 			// worldPositionStays is false, so the clone keeps its local layout values under the
 			// screen root rather than being re-placed to keep its world position.
-			GOT5RandomNumberClone2.transform.SetParent (GOTutScreen5.transform, false);
+			GOT5RandomNumberClone1.transform.SetParent (GOTutScreen5.transform, false);
 			// The tag lets DestroyClones find any clone still alive when the screen changes.
-			GOT5RandomNumberClone2.tag = "TutClone";
+			GOT5RandomNumberClone1.tag = "TutClone";
 			// The target is the node's world position, read once when the tween starts; if the
 			// node moves during the flight the clone will not follow it.
-			iTween.MoveTo (GOT5RandomNumberClone2, iTween.Hash ("position", GOT5Node1.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
-			iTween.ScaleTo (GOT5RandomNumberClone2, Vector3.one * 0.5f, 1f);
+			iTween.MoveTo (GOT5RandomNumberClone1, iTween.Hash ("position", GOT5Node1.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
+			iTween.ScaleTo (GOT5RandomNumberClone1, Vector3.one * 0.5f, 1f);
 			// The clone is destroyed 0.01 s after its 1 s flight ends, and the wait below uses the
 			// same time, so the node's text changes as the clone disappears. The two values have
 			// to stay equal.
-			Destroy (GOT5RandomNumberClone2, 1.01f);
+			Destroy (GOT5RandomNumberClone1, 1.01f);
 			yield return new WaitForSeconds (1.01f);
 			// The node shows the placed number only once the clone has arrived.
 			GOT5Node1.transform.Find ("Text").GetComponent<Text> ().text = "1";
@@ -159,12 +159,12 @@ public partial class Tutorial : MonoBehaviour {
 			GOT5MovesCounter.GetComponent<Text> ().text = "31";
 			iTween.PunchScale (GOT5MovesCounter, Vector3.one * 0.7f, 0.5f);
 			GOT5RandomNumber.GetComponent<Text> ().CrossFadeAlpha (0f, 0f, false);
-			GameObject GOT5RandomNumberClone4 = Instantiate (GOT5RandomNumber);
-			GOT5RandomNumberClone4.transform.SetParent (GOTutScreen5.transform, false);
-			GOT5RandomNumberClone4.tag = "TutClone";
-			iTween.ScaleTo (GOT5RandomNumberClone4, Vector3.one * 0.5f, 1f);
-			iTween.MoveTo (GOT5RandomNumberClone4, iTween.Hash ("position", GOT5Node3.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
-			Destroy (GOT5RandomNumberClone4, 1.01f);
+			GameObject GOT5RandomNumberClone2 = Instantiate (GOT5RandomNumber);
+			GOT5RandomNumberClone2.transform.SetParent (GOTutScreen5.transform, false);
+			GOT5RandomNumberClone2.tag = "TutClone";
+			iTween.ScaleTo (GOT5RandomNumberClone2, Vector3.one * 0.5f, 1f);
+			iTween.MoveTo (GOT5RandomNumberClone2, iTween.Hash ("position", GOT5Node3.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
+			Destroy (GOT5RandomNumberClone2, 1.01f);
 			yield return new WaitForSeconds (1.01f);
 			GOT5Node3.transform.Find ("Text").GetComponent<Text> ().text = "2";
 			iTween.PunchScale (GOT5Node3, Vector3.one * 0.75f, 0.66f);
@@ -246,15 +246,15 @@ public partial class Tutorial : MonoBehaviour {
 			GOT5MovesCounter.GetComponent<Text> ().text = "30";
 			iTween.PunchScale (GOT5MovesCounter, Vector3.one * 0.7f, 0.5f);
 			GOT5RandomNumber.GetComponent<Text> ().CrossFadeAlpha (0f, 0f, false);
-			GameObject GOT5RandomNumberClone7 = Instantiate (GOT5RandomNumber);
-			GOT5RandomNumberClone7.transform.SetParent (GOTutScreen5.transform, false);
-			GOT5RandomNumberClone7.tag = "TutClone";
-			iTween.ScaleTo (GOT5RandomNumberClone7, Vector3.one * 0.5f, 1f);
-			iTween.MoveTo (GOT5RandomNumberClone7, iTween.Hash ("position", GOT5Node5.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
+			GameObject GOT5RandomNumberClone4 = Instantiate (GOT5RandomNumber);
+			GOT5RandomNumberClone4.transform.SetParent (GOTutScreen5.transform, false);
+			GOT5RandomNumberClone4.tag = "TutClone";
+			iTween.ScaleTo (GOT5RandomNumberClone4, Vector3.one * 0.5f, 1f);
+			iTween.MoveTo (GOT5RandomNumberClone4, iTween.Hash ("position", GOT5Node5.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
 			// Node5 placements use 1.26 s for both the clone lifetime and the wait, while the
 			// flight takes 1 s, so the clone rests on the node for about 0.25 s before the text
 			// changes.
-			Destroy (GOT5RandomNumberClone7, 1.26f);
+			Destroy (GOT5RandomNumberClone4, 1.26f);
 			yield return new WaitForSeconds (1.26f);
 			GOT5Node5.transform.Find ("Text").GetComponent<Text> ().text = "2";
 			// Node5 is punched harder (1.25) than the other nodes (0.75).
@@ -282,12 +282,12 @@ public partial class Tutorial : MonoBehaviour {
 			GOT5MovesCounter.GetComponent<Text> ().text = "29";
 			iTween.PunchScale (GOT5MovesCounter, Vector3.one * 0.7f, 0.5f);
 			GOT5RandomNumber.GetComponent<Text> ().CrossFadeAlpha (0f, 0f, false);
-			GameObject GOT5RandomNumberClone741 = Instantiate (GOT5RandomNumber);
-			GOT5RandomNumberClone741.transform.SetParent (GOTutScreen5.transform, false);
-			GOT5RandomNumberClone741.tag = "TutClone";
-			iTween.ScaleTo (GOT5RandomNumberClone741, Vector3.one * 0.5f, 1f);
-			iTween.MoveTo (GOT5RandomNumberClone741, iTween.Hash ("position", GOT5Node5.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
-			Destroy (GOT5RandomNumberClone741, 1.26f);
+			GameObject GOT5RandomNumberClone5 = Instantiate (GOT5RandomNumber);
+			GOT5RandomNumberClone5.transform.SetParent (GOTutScreen5.transform, false);
+			GOT5RandomNumberClone5.tag = "TutClone";
+			iTween.ScaleTo (GOT5RandomNumberClone5, Vector3.one * 0.5f, 1f);
+			iTween.MoveTo (GOT5RandomNumberClone5, iTween.Hash ("position", GOT5Node5.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
+			Destroy (GOT5RandomNumberClone5, 1.26f);
 			yield return new WaitForSeconds (1.26f);
 			// Node5 now shows 5 after receiving 2 and then 3.
 			GOT5Node5.transform.Find ("Text").GetComponent<Text> ().text = "5";
@@ -315,12 +315,12 @@ public partial class Tutorial : MonoBehaviour {
 			GOT5MovesCounter.GetComponent<Text> ().text = "28";
 			iTween.PunchScale (GOT5MovesCounter, Vector3.one * 0.7f, 0.5f);
 			GOT5RandomNumber.GetComponent<Text> ().CrossFadeAlpha (0f, 0f, false);
-			GameObject GOT5RandomNumberClone8 = Instantiate (GOT5RandomNumber);
-			GOT5RandomNumberClone8.transform.SetParent (GOTutScreen5.transform, false);
-			GOT5RandomNumberClone8.tag = "TutClone";
-			iTween.ScaleTo (GOT5RandomNumberClone8, Vector3.one * 0.5f, 1f);
-			iTween.MoveTo (GOT5RandomNumberClone8, iTween.Hash ("position", GOT5Node3.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
-			Destroy (GOT5RandomNumberClone8, 1.01f);
+			GameObject GOT5RandomNumberClone6 = Instantiate (GOT5RandomNumber);
+			GOT5RandomNumberClone6.transform.SetParent (GOTutScreen5.transform, false);
+			GOT5RandomNumberClone6.tag = "TutClone";
+			iTween.ScaleTo (GOT5RandomNumberClone6, Vector3.one * 0.5f, 1f);
+			iTween.MoveTo (GOT5RandomNumberClone6, iTween.Hash ("position", GOT5Node3.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
+			Destroy (GOT5RandomNumberClone6, 1.01f);
 			yield return new WaitForSeconds (1.01f);
 			GOT5Node3.transform.Find ("Text").GetComponent<Text> ().text = "2";
 			iTween.PunchScale (GOT5Node3, Vector3.one * 0.75f, 0.66f);
@@ -347,12 +347,12 @@ public partial class Tutorial : MonoBehaviour {
 			GOT5MovesCounter.GetComponent<Text> ().text = "27";
 			iTween.PunchScale (GOT5MovesCounter, Vector3.one * 0.7f, 0.5f);
 			GOT5RandomNumber.GetComponent<Text> ().CrossFadeAlpha (0f, 0f, false);
-			GameObject GOT5RandomNumberClone9 = Instantiate (GOT5RandomNumber);
-			GOT5RandomNumberClone9.transform.SetParent (GOTutScreen5.transform, false);
-			GOT5RandomNumberClone9.tag = "TutClone";
-			iTween.ScaleTo (GOT5RandomNumberClone9, Vector3.one * 0.5f, 1f);
-			iTween.MoveTo (GOT5RandomNumberClone9, iTween.Hash ("position", GOT5Node4.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
-			Destroy (GOT5RandomNumberClone9, 1.01f);
+			GameObject GOT5RandomNumberClone7 = Instantiate (GOT5RandomNumber);
+			GOT5RandomNumberClone7.transform.SetParent (GOTutScreen5.transform, false);
+			GOT5RandomNumberClone7.tag = "TutClone";
+			iTween.ScaleTo (GOT5RandomNumberClone7, Vector3.one * 0.5f, 1f);
+			iTween.MoveTo (GOT5RandomNumberClone7, iTween.Hash ("position", GOT5Node4.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
+			Destroy (GOT5RandomNumberClone7, 1.01f);
 			yield return new WaitForSeconds (1.01f);
 			GOT5Node4.transform.Find ("Text").GetComponent<Text> ().text = "3";
 			iTween.PunchScale (GOT5Node4, Vector3.one * 0.75f, 0.66f);
@@ -389,12 +389,12 @@ public partial class Tutorial : MonoBehaviour {
 			GOT5MovesCounter.GetComponent<Text> ().text = "27";
 			iTween.PunchScale (GOT5MovesCounter, Vector3.one * 0.7f, 0.5f);
 			GOT5RandomNumber.GetComponent<Text> ().CrossFadeAlpha (0f, 0f, false);
-			GameObject GOT5RandomNumberClone2312 = Instantiate (GOT5RandomNumber);
-			GOT5RandomNumberClone2312.transform.SetParent (GOTutScreen5.transform, false);
-			GOT5RandomNumberClone2312.tag = "TutClone";
-			iTween.MoveTo (GOT5RandomNumberClone2312, iTween.Hash ("position", GOT5Node1.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
-			iTween.ScaleTo (GOT5RandomNumberClone2312, Vector3.one * 0.5f, 1f);
-			Destroy (GOT5RandomNumberClone2312, 1.01f);
+			GameObject GOT5RandomNumberClone8 = Instantiate (GOT5RandomNumber);
+			GOT5RandomNumberClone8.transform.SetParent (GOTutScreen5.transform, false);
+			GOT5RandomNumberClone8.tag = "TutClone";
+			iTween.MoveTo (GOT5RandomNumberClone8, iTween.Hash ("position", GOT5Node1.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
+			iTween.ScaleTo (GOT5RandomNumberClone8, Vector3.one * 0.5f, 1f);
+			Destroy (GOT5RandomNumberClone8, 1.01f);
 			yield return new WaitForSeconds (1.01f);
 			GOT5Node1.transform.Find ("Text").GetComponent<Text> ().text = "3";
 			iTween.PunchScale (GOT5Node1, Vector3.one * 0.75f, 0.66f);
@@ -421,12 +421,12 @@ public partial class Tutorial : MonoBehaviour {
 			GOT5MovesCounter.GetComponent<Text> ().text = "26";
 			iTween.PunchScale (GOT5MovesCounter, Vector3.one * 0.7f, 0.5f);
 			GOT5RandomNumber.GetComponent<Text> ().CrossFadeAlpha (0f, 0f, false);
-			GameObject GOT5RandomNumberClone3311 = Instantiate (GOT5RandomNumber);
-			GOT5RandomNumberClone3311.transform.SetParent (GOTutScreen5.transform, false);
-			GOT5RandomNumberClone3311.tag = "TutClone";
-			iTween.ScaleTo (GOT5RandomNumberClone3311, Vector3.one * 0.5f, 1f);
-			iTween.MoveTo (GOT5RandomNumberClone3311, iTween.Hash ("position", GOT5Node2.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
-			Destroy (GOT5RandomNumberClone3311, 1.01f);
+			GameObject GOT5RandomNumberClone9 = Instantiate (GOT5RandomNumber);
+			GOT5RandomNumberClone9.transform.SetParent (GOTutScreen5.transform, false);
+			GOT5RandomNumberClone9.tag = "TutClone";
+			iTween.ScaleTo (GOT5RandomNumberClone9, Vector3.one * 0.5f, 1f);
+			iTween.MoveTo (GOT5RandomNumberClone9, iTween.Hash ("position", GOT5Node2.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
+			Destroy (GOT5RandomNumberClone9, 1.01f);
 			yield return new WaitForSeconds (1.01f);
 			GOT5Node2.transform.Find ("Text").GetComponent<Text> ().text = "2";
 			iTween.PunchScale (GOT5Node2, Vector3.one * 0.75f, 0.66f);
@@ -453,12 +453,12 @@ public partial class Tutorial : MonoBehaviour {
 			GOT5MovesCounter.GetComponent<Text> ().text = "25";
 			iTween.PunchScale (GOT5MovesCounter, Vector3.one * 0.7f, 0.5f);
 			GOT5RandomNumber.GetComponent<Text> ().CrossFadeAlpha (0f, 0f, false);
-			GameObject GOT5RandomNumberClone921 = Instantiate (GOT5RandomNumber);
-			GOT5RandomNumberClone921.transform.SetParent (GOTutScreen5.transform, false);
-			GOT5RandomNumberClone921.tag = "TutClone";
-			iTween.ScaleTo (GOT5RandomNumberClone921, Vector3.one * 0.5f, 1f);
-			iTween.MoveTo (GOT5RandomNumberClone921, iTween.Hash ("position", GOT5Node4.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
-			Destroy (GOT5RandomNumberClone921, 1.01f);
+			GameObject GOT5RandomNumberClone10 = Instantiate (GOT5RandomNumber);
+			GOT5RandomNumberClone10.transform.SetParent (GOTutScreen5.transform, false);
+			GOT5RandomNumberClone10.tag = "TutClone";
+			iTween.ScaleTo (GOT5RandomNumberClone10, Vector3.one * 0.5f, 1f);
+			iTween.MoveTo (GOT5RandomNumberClone10, iTween.Hash ("position", GOT5Node4.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
+			Destroy (GOT5RandomNumberClone10, 1.01f);
 			yield return new WaitForSeconds (1.01f);
 			GOT5Node4.transform.Find ("Text").GetComponent<Text> ().text = "3";
 			iTween.PunchScale (GOT5Node4, Vector3.one * 0.75f, 0.66f);
@@ -485,12 +485,12 @@ public partial class Tutorial : MonoBehaviour {
 			GOT5MovesCounter.GetComponent<Text> ().text = "24";
 			iTween.PunchScale (GOT5MovesCounter, Vector3.one * 0.7f, 0.5f);
 			GOT5RandomNumber.GetComponent<Text> ().CrossFadeAlpha (0f, 0f, false);
-			GameObject GOT5RandomNumberClone8441 = Instantiate (GOT5RandomNumber);
-			GOT5RandomNumberClone8441.transform.SetParent (GOTutScreen5.transform, false);
-			GOT5RandomNumberClone8441.tag = "TutClone";
-			iTween.ScaleTo (GOT5RandomNumberClone8441, Vector3.one * 0.5f, 1f);
-			iTween.MoveTo (GOT5RandomNumberClone8441, iTween.Hash ("position", GOT5Node3.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
-			Destroy (GOT5RandomNumberClone8441, 1.01f);
+			GameObject GOT5RandomNumberClone11 = Instantiate (GOT5RandomNumber);
+			GOT5RandomNumberClone11.transform.SetParent (GOTutScreen5.transform, false);
+			GOT5RandomNumberClone11.tag = "TutClone";
+			iTween.ScaleTo (GOT5RandomNumberClone11, Vector3.one * 0.5f, 1f);
+			iTween.MoveTo (GOT5RandomNumberClone11, iTween.Hash ("position", GOT5Node3.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
+			Destroy (GOT5RandomNumberClone11, 1.01f);
 			yield return new WaitForSeconds (1.01f);
 			GOT5Node3.transform.Find ("Text").GetComponent<Text> ().text = "1";
 			iTween.PunchScale (GOT5Node3, Vector3.one * 0.75f, 0.66f);
@@ -536,12 +536,12 @@ public partial class Tutorial : MonoBehaviour {
 			GOT5MovesCounter.GetComponent<Text> ().text = "25";
 			iTween.PunchScale (GOT5MovesCounter, Vector3.one * 0.7f, 0.5f);
 			GOT5RandomNumber.GetComponent<Text> ().CrossFadeAlpha (0f, 0f, false);
-			GameObject GOT5RandomNumberClone2431 = Instantiate (GOT5RandomNumber);
-			GOT5RandomNumberClone2431.transform.SetParent (GOTutScreen5.transform, false);
-			GOT5RandomNumberClone2431.tag = "TutClone";
-			iTween.MoveTo (GOT5RandomNumberClone2431, iTween.Hash ("position", GOT5Node1.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
-			iTween.ScaleTo (GOT5RandomNumberClone2431, Vector3.one * 0.5f, 1f);
-			Destroy (GOT5RandomNumberClone2431, 1.01f);
+			GameObject GOT5RandomNumberClone12 = Instantiate (GOT5RandomNumber);
+			GOT5RandomNumberClone12.transform.SetParent (GOTutScreen5.transform, false);
+			GOT5RandomNumberClone12.tag = "TutClone";
+			iTween.MoveTo (GOT5RandomNumberClone12, iTween.Hash ("position", GOT5Node1.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
+			iTween.ScaleTo (GOT5RandomNumberClone12, Vector3.one * 0.5f, 1f);
+			Destroy (GOT5RandomNumberClone12, 1.01f);
 			yield return new WaitForSeconds (1.01f);
 			GOT5Node1.transform.Find ("Text").GetComponent<Text> ().text = "2";
 			iTween.PunchScale (GOT5Node1, Vector3.one * 0.75f, 0.66f);
@@ -568,12 +568,12 @@ public partial class Tutorial : MonoBehaviour {
 			GOT5MovesCounter.GetComponent<Text> ().text = "24";
 			iTween.PunchScale (GOT5MovesCounter, Vector3.one * 0.7f, 0.5f);
 			GOT5RandomNumber.GetComponent<Text> ().CrossFadeAlpha (0f, 0f, false);
-			GameObject GOT5RandomNumberClone24115 = Instantiate (GOT5RandomNumber);
-			GOT5RandomNumberClone24115.transform.SetParent (GOTutScreen5.transform, false);
-			GOT5RandomNumberClone24115.tag = "TutClone";
-			iTween.MoveTo (GOT5RandomNumberClone24115, iTween.Hash ("position", GOT5Node6.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
-			iTween.ScaleTo (GOT5RandomNumberClone24115, Vector3.one * 0.5f, 1f);
-			Destroy (GOT5RandomNumberClone24115, 1.01f);
+			GameObject GOT5RandomNumberClone13 = Instantiate (GOT5RandomNumber);
+			GOT5RandomNumberClone13.transform.SetParent (GOTutScreen5.transform, false);
+			GOT5RandomNumberClone13.tag = "TutClone";
+			iTween.MoveTo (GOT5RandomNumberClone13, iTween.Hash ("position", GOT5Node6.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
+			iTween.ScaleTo (GOT5RandomNumberClone13, Vector3.one * 0.5f, 1f);
+			Destroy (GOT5RandomNumberClone13, 1.01f);
 			yield return new WaitForSeconds (1.01f);
 			GOT5Node6.transform.Find ("Text").GetComponent<Text> ().text = "3";
 			iTween.PunchScale (GOT5Node6, Vector3.one * 0.75f, 0.66f);
@@ -600,12 +600,12 @@ public partial class Tutorial : MonoBehaviour {
 			GOT5MovesCounter.GetComponent<Text> ().text = "23";
 			iTween.PunchScale (GOT5MovesCounter, Vector3.one * 0.7f, 0.5f);
 			GOT5RandomNumber.GetComponent<Text> ().CrossFadeAlpha (0f, 0f, false);
-			GameObject GOT5RandomNumberClone76 = Instantiate (GOT5RandomNumber);
-			GOT5RandomNumberClone76.transform.SetParent (GOTutScreen5.transform, false);
-			GOT5RandomNumberClone76.tag = "TutClone";
-			iTween.ScaleTo (GOT5RandomNumberClone76, Vector3.one * 0.5f, 1f);
-			iTween.MoveTo (GOT5RandomNumberClone76, iTween.Hash ("position", GOT5Node5.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
-			Destroy (GOT5RandomNumberClone76, 1.26f);
+			GameObject GOT5RandomNumberClone14 = Instantiate (GOT5RandomNumber);
+			GOT5RandomNumberClone14.transform.SetParent (GOTutScreen5.transform, false);
+			GOT5RandomNumberClone14.tag = "TutClone";
+			iTween.ScaleTo (GOT5RandomNumberClone14, Vector3.one * 0.5f, 1f);
+			iTween.MoveTo (GOT5RandomNumberClone14, iTween.Hash ("position", GOT5Node5.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
+			Destroy (GOT5RandomNumberClone14, 1.26f);
 			yield return new WaitForSeconds (1.26f);
 			GOT5Node5.transform.Find ("Text").GetComponent<Text> ().text = "1";
 			// The landing punch lasts 1 s here instead of 0.66 s, and the completion runs straight
@@ -645,12 +645,12 @@ public partial class Tutorial : MonoBehaviour {
 			GOT5MovesCounter.GetComponent<Text> ().text = "23";
 			iTween.PunchScale (GOT5MovesCounter, Vector3.one * 0.7f, 0.5f);
 			GOT5RandomNumber.GetComponent<Text> ().CrossFadeAlpha (0f, 0f, false);
-			GameObject GOT5RandomNumberClone24516 = Instantiate (GOT5RandomNumber);
-			GOT5RandomNumberClone24516.transform.SetParent (GOTutScreen5.transform, false);
-			GOT5RandomNumberClone24516.tag = "TutClone";
-			iTween.MoveTo (GOT5RandomNumberClone24516, iTween.Hash ("position", GOT5Node1.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
-			iTween.ScaleTo (GOT5RandomNumberClone24516, Vector3.one * 0.5f, 1f);
-			Destroy (GOT5RandomNumberClone24516, 1.01f);
+			GameObject GOT5RandomNumberClone15 = Instantiate (GOT5RandomNumber);
+			GOT5RandomNumberClone15.transform.SetParent (GOTutScreen5.transform, false);
+			GOT5RandomNumberClone15.tag = "TutClone";
+			iTween.MoveTo (GOT5RandomNumberClone15, iTween.Hash ("position", GOT5Node1.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
+			iTween.ScaleTo (GOT5RandomNumberClone15, Vector3.one * 0.5f, 1f);
+			Destroy (GOT5RandomNumberClone15, 1.01f);
 			yield return new WaitForSeconds (1.01f);
 			GOT5Node1.transform.Find ("Text").GetComponent<Text> ().text = "2";
 			iTween.PunchScale (GOT5Node1, Vector3.one * 0.75f, 0.66f);
@@ -677,12 +677,12 @@ public partial class Tutorial : MonoBehaviour {
 			GOT5MovesCounter.GetComponent<Text> ().text = "22";
 			iTween.PunchScale (GOT5MovesCounter, Vector3.one * 0.7f, 0.5f);
 			GOT5RandomNumber.GetComponent<Text> ().CrossFadeAlpha (0f, 0f, false);
-			GameObject GOT5RandomNumberClone412 = Instantiate (GOT5RandomNumber);
-			GOT5RandomNumberClone412.transform.SetParent (GOTutScreen5.transform, false);
-			GOT5RandomNumberClone412.tag = "TutClone";
-			iTween.ScaleTo (GOT5RandomNumberClone412, Vector3.one * 0.5f, 1f);
-			iTween.MoveTo (GOT5RandomNumberClone412, iTween.Hash ("position", GOT5Node3.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
-			Destroy (GOT5RandomNumberClone412, 1.01f);
+			GameObject GOT5RandomNumberClone16 = Instantiate (GOT5RandomNumber);
+			GOT5RandomNumberClone16.transform.SetParent (GOTutScreen5.transform, false);
+			GOT5RandomNumberClone16.tag = "TutClone";
+			iTween.ScaleTo (GOT5RandomNumberClone16, Vector3.one * 0.5f, 1f);
+			iTween.MoveTo (GOT5RandomNumberClone16, iTween.Hash ("position", GOT5Node3.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
+			Destroy (GOT5RandomNumberClone16, 1.01f);
 			yield return new WaitForSeconds (1.01f);
 			GOT5Node3.transform.Find ("Text").GetComponent<Text> ().text = "3";
 			iTween.PunchScale (GOT5Node3, Vector3.one * 0.75f, 0.66f);
@@ -709,12 +709,12 @@ public partial class Tutorial : MonoBehaviour {
 			GOT5MovesCounter.GetComponent<Text> ().text = "21";
 			iTween.PunchScale (GOT5MovesCounter, Vector3.one * 0.7f, 0.5f);
 			GOT5RandomNumber.GetComponent<Text> ().CrossFadeAlpha (0f, 0f, false);
-			GameObject GOT5RandomNumberClone3414 = Instantiate (GOT5RandomNumber);
-			GOT5RandomNumberClone3414.transform.SetParent (GOTutScreen5.transform, false);
-			GOT5RandomNumberClone3414.tag = "TutClone";
-			iTween.ScaleTo (GOT5RandomNumberClone3414, Vector3.one * 0.5f, 1f);
-			iTween.MoveTo (GOT5RandomNumberClone3414, iTween.Hash ("position", GOT5Node3.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
-			Destroy (GOT5RandomNumberClone3414, 1.01f);
+			GameObject GOT5RandomNumberClone17 = Instantiate (GOT5RandomNumber);
+			GOT5RandomNumberClone17.transform.SetParent (GOTutScreen5.transform, false);
+			GOT5RandomNumberClone17.tag = "TutClone";
+			iTween.ScaleTo (GOT5RandomNumberClone17, Vector3.one * 0.5f, 1f);
+			iTween.MoveTo (GOT5RandomNumberClone17, iTween.Hash ("position", GOT5Node3.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
+			Destroy (GOT5RandomNumberClone17, 1.01f);
 			yield return new WaitForSeconds (1.01f);
 			// Node3 now shows 5 after receiving 3 and then 2.
 			GOT5Node3.transform.Find ("Text").GetComponent<Text> ().text = "5";
@@ -742,12 +742,12 @@ public partial class Tutorial : MonoBehaviour {
 			GOT5MovesCounter.GetComponent<Text> ().text = "20";
 			iTween.PunchScale (GOT5MovesCounter, Vector3.one * 0.7f, 0.5f);
 			GOT5RandomNumber.GetComponent<Text> ().CrossFadeAlpha (0f, 0f, false);
-			GameObject GOT5RandomNumberClone343 = Instantiate (GOT5RandomNumber);
-			GOT5RandomNumberClone343.transform.SetParent (GOTutScreen5.transform, false);
-			GOT5RandomNumberClone343.tag = "TutClone";
-			iTween.ScaleTo (GOT5RandomNumberClone343, Vector3.one * 0.5f, 1f);
-			iTween.MoveTo (GOT5RandomNumberClone343, iTween.Hash ("position", GOT5Node2.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
-			Destroy (GOT5RandomNumberClone343, 1.01f);
+			GameObject GOT5RandomNumberClone18 = Instantiate (GOT5RandomNumber);
+			GOT5RandomNumberClone18.transform.SetParent (GOTutScreen5.transform, false);
+			GOT5RandomNumberClone18.tag = "TutClone";
+			iTween.ScaleTo (GOT5RandomNumberClone18, Vector3.one * 0.5f, 1f);
+			iTween.MoveTo (GOT5RandomNumberClone18, iTween.Hash ("position", GOT5Node2.transform.position, "time", 1f, "easeType", iTween.EaseType.easeInOutCubic));
+			Destroy (GOT5RandomNumberClone18, 1.01f);
 			yield return new WaitForSeconds (1.01f);
 			GOT5Node2.transform.Find ("Text").GetComponent<Text> ().text = "3";
 			iTween.PunchScale (GOT5Node2, Vector3.one * 0.75f, 0.66f);
