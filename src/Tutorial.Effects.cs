@@ -28,8 +28,7 @@ public partial class Tutorial : MonoBehaviour
 
 	    // Only active objects carrying the tag are found, including clones still waiting on a
 	    // timed Destroy.
-	    var tagsForClones = GameObject.FindGameObjectsWithTag("TutClone");
-		foreach (GameObject obj in tagsForClones)
+		foreach (GameObject obj in GameObject.FindGameObjectsWithTag("TutClone"))
 		{
 			Destroy(obj);
 		}
@@ -47,9 +46,9 @@ public partial class Tutorial : MonoBehaviour
 		moves += scoreBonus;
 		// Pop the increment
 
-		GOT5MovesCounter.GetComponent<RectTransform>().localScale = Vector3.one * 1;
+		GOT5MovesCounter.GetComponent<RectTransform>().localScale = Vector3.one;
 		yield return new WaitForSeconds(1.25f);
-		GameObject MovesCounter1 = Instantiate(GOT5MovesCounter.gameObject,
+		GameObject MovesCounter1 = Instantiate(GOT5MovesCounter,
 				new Vector2(GOT5MovesCounter.GetComponent<RectTransform>().anchoredPosition.x - 2f, GOT5MovesCounter.GetComponent<RectTransform>().anchoredPosition.y - 16f), Quaternion.identity);
 		MovesCounter1.tag = "TutClone";
 		MovesCounter1.transform.SetParent(GOTutScreen5.transform, false);
@@ -73,16 +72,15 @@ public partial class Tutorial : MonoBehaviour
 		yield return new WaitForSeconds(0.25f);
 		//then add it to the Move Ring
 		GOT5MovesCounter.GetComponent<Text>().CrossFadeAlpha(1f, 0.1f, false);
-		Text MovesCounterText = GOT5MovesCounter.GetComponent<Text>();
 		// Shows the stored total, e.g. counter 5 with bonus 3 becomes 8.
-		MovesCounterText.text = moves.ToString();
+		GOT5MovesCounter.GetComponent<Text>().text = moves.ToString();
 		iTween.PunchScale(GOT5MovesCounter, Vector3.one * 1.1f, 1.5f);
 	}
 
 	public void MoveIndicatorsTut2(GameObject GOfrom, GameObject GOto)
 	{
 		float vanishTime = 1.25f;
-		GameObject GOinstanceTut2 = Instantiate(GOIndicatorTut2.gameObject, GOfrom.transform.position, Quaternion.identity);
+		GameObject GOinstanceTut2 = Instantiate(GOIndicatorTut2, GOfrom.transform.position, Quaternion.identity);
 		GOinstanceTut2.tag = "TutClone";
 		GOinstanceTut2.transform.SetParent(GOTutScreen2.transform, false);
 		// Parenting with worldPositionStays false moves the clone, so its world position is set
@@ -107,7 +105,7 @@ public partial class Tutorial : MonoBehaviour
 	public void MoveIndicatorsTut5(GameObject GOfrom, GameObject GOto)
 	{
 		float vanishTime = 1.25f;
-		GameObject GOinstanceTut5 = Instantiate(GOIndicatorTut5.gameObject, GOfrom.transform.position, Quaternion.identity);
+		GameObject GOinstanceTut5 = Instantiate(GOIndicatorTut5, GOfrom.transform.position, Quaternion.identity);
 		GOinstanceTut5.transform.SetParent(GOTutScreen5.transform, false);
 		GOinstanceTut5.tag = "TutClone";
 		GOinstanceTut5.transform.position = GOfrom.transform.position;
@@ -129,7 +127,7 @@ public partial class Tutorial : MonoBehaviour
 	{
 		// The first screen uses a slower 1.75 s travel than screens 2 and 5.
 		float vanishTime = 1.75f;
-		GameObject GOinstanceTut1 = Instantiate(GOIndicatorTut1.gameObject, GOfrom.transform.position, Quaternion.identity);
+		GameObject GOinstanceTut1 = Instantiate(GOIndicatorTut1, GOfrom.transform.position, Quaternion.identity);
 		GOinstanceTut1.transform.SetParent(GOTutScreen1.transform, false);
 		GOinstanceTut1.tag = "TutClone";
 		GOinstanceTut1.transform.position = GOfrom.transform.position;

@@ -12,8 +12,6 @@ public partial class Tutorial : MonoBehaviour {
     /// </summary>
     public IEnumerator AnimTutScreen1 () {
 		GameLogic gl = GetComponent<GameLogic> ();
-        if (gl.FirstGame == 1) {
-		}
 
 		// StopCoroutine with a string stops only coroutines that were started by that same string
 		// name. The other screens' coroutines must keep being started by name, or these calls will
@@ -118,14 +116,14 @@ public partial class Tutorial : MonoBehaviour {
 				// flashes at full alpha before its fade-in.
 				GOT1Node5.GetComponent<Image>().CrossFadeAlpha(0.0f, 0.0f, false);
 				GOT1Node5Shadow.GetComponent<Image>().CrossFadeAlpha(0.0f, 0.0f, false);
-				iTween.PunchScale(GOT1NumberSet, new Vector3(1f,1f,1f) *0.85f, 0.5f);
+				iTween.PunchScale(GOT1NumberSet, Vector3.one *0.85f, 0.5f);
 				GOT1RandomNumber.GetComponent<Text>().CrossFadeAlpha(1.0f, 0.0f, false);
 				GOT1RandomNumber.GetComponent<Text>().text = "1";
 				// MoveFrom starts the number at the number set's position and eases it back to the
 				// anchored spot set above. The next number therefore appears to come out of the
 				// set.
 				iTween.MoveFrom (GOT1RandomNumber, GOT1NumberSet.transform.position, 1.5f);
-				iTween.ScaleFrom (GOT1RandomNumber, new Vector3 (1f, 1f, 1f) * 0.2f, 0.5f);
+				iTween.ScaleFrom (GOT1RandomNumber, Vector3.one * 0.2f, 0.5f);
 				GOT1RandomNumber.GetComponent<Text>().CrossFadeAlpha(1.0f, 0.35f, false);
 				// This 1.6 s wait covers the 1.5 s MoveFrom, so the node's fade-in starts only
 				// after the number has landed.
@@ -148,8 +146,8 @@ public partial class Tutorial : MonoBehaviour {
                 
 				GOT1Node5.GetComponent<Button>().interactable = false;
 				GOT1Hand.SetActive(false);
-				iTween.PunchScale(GOT1Node5,new Vector3(1f,1f,1f)*0.35f, 1.0f);
-				iTween.PunchScale(GOT1Node5Shadow,new Vector3(1f,1f,1f)*0.35f, 1.0f);
+				iTween.PunchScale(GOT1Node5,Vector3.one*0.35f, 1.0f);
+				iTween.PunchScale(GOT1Node5Shadow,Vector3.one*0.35f, 1.0f);
 				// The original number is hidden, and a clone of it flies to the node instead. The
 				// original stays at its anchor, ready to be reused for the next number.
 				GOT1RandomNumber.GetComponent<Text>().CrossFadeAlpha(0.0f, 0.0f, false);
@@ -158,7 +156,7 @@ public partial class Tutorial : MonoBehaviour {
 				// The clone is tagged TutClone, so it can be found by tag if the screen is
 				// restarted mid-flight.
 				GOT1RandomNumberClone1.tag = "TutClone";
-				iTween.ScaleTo(GOT1RandomNumberClone1, new Vector3 (1f, 1f, 1f) * 0.5f, 0.95f);
+				iTween.ScaleTo(GOT1RandomNumberClone1, Vector3.one * 0.5f, 0.95f);
 				iTween.MoveTo(GOT1RandomNumberClone1,iTween.Hash("position",GOT1Node5.transform.position,"time",0.95f,"easeType",iTween.EaseType.easeInOutCubic));
 				// The clone is destroyed at 0.96 s, just after its 0.95 s move ends. The wait
 				// below matches that, so the node's value changes only once the clone is gone.
@@ -167,15 +165,15 @@ public partial class Tutorial : MonoBehaviour {
 
                 // These are running totals on Node5: 1, then 1 + 2 = 3, then 3 + 1 = 4.
                 GOT1Node5.transform.Find("Text").GetComponent<Text>().text = "1";
-				iTween.PunchScale(GOT1Node5,new Vector3(1f,1f,1f)*0.75f, 0.5f);
-				iTween.PunchScale(GOT1Node5Shadow,new Vector3(1f,1f,1f)*0.75f, 0.5f);
+				iTween.PunchScale(GOT1Node5,Vector3.one*0.75f, 0.5f);
+				iTween.PunchScale(GOT1Node5Shadow,Vector3.one*0.75f, 0.5f);
 				yield return new WaitForSeconds(0.51f);
                 
-				iTween.PunchScale(GOT1NumberSet, new Vector3(1f,1f,1f) *1.05f, 0.5f);
+				iTween.PunchScale(GOT1NumberSet, Vector3.one *1.05f, 0.5f);
 				GOT1RandomNumber.GetComponent<Text>().CrossFadeAlpha(1.0f, 0.0f, false);
 				GOT1RandomNumber.GetComponent<Text>().text = "2";
 				iTween.MoveFrom (GOT1RandomNumber, GOT1NumberSet.transform.position, 0.66f);
-				iTween.ScaleFrom (GOT1RandomNumber, new Vector3 (1f, 1f, 1f) * 0.2f, 0.35f);
+				iTween.ScaleFrom (GOT1RandomNumber, Vector3.one * 0.2f, 0.35f);
 				GOT1RandomNumber.GetComponent<Text>().CrossFadeAlpha(1.0f, 0.35f, false);
 				yield return new WaitForSeconds (0.67f);
 
@@ -186,28 +184,28 @@ public partial class Tutorial : MonoBehaviour {
 				yield return StartCoroutine("WaitForKeyTut1N5clicked");
 
 				GOT1Node5.GetComponent<Button>().interactable = false;
-				iTween.PunchScale(GOT1Node5,new Vector3(1f,1f,1f)*0.35f, 1.0f);
-				iTween.PunchScale(GOT1Node5Shadow,new Vector3(1f,1f,1f)*0.35f, 1.0f);
+				iTween.PunchScale(GOT1Node5,Vector3.one*0.35f, 1.0f);
+				iTween.PunchScale(GOT1Node5Shadow,Vector3.one*0.35f, 1.0f);
 				GOT1RandomNumber.GetComponent<Text>().CrossFadeAlpha(0.0f, 0.0f, false);
 				GameObject GOT1RandomNumberClone2 = Instantiate(GOT1RandomNumber);
 				GOT1RandomNumberClone2.transform.SetParent (GOTutScreen1.transform, false);
 				GOT1RandomNumberClone2.tag = "TutClone";
-				iTween.ScaleTo(GOT1RandomNumberClone2, new Vector3 (1f, 1f, 1f) * 0.5f, 0.95f);
+				iTween.ScaleTo(GOT1RandomNumberClone2, Vector3.one * 0.5f, 0.95f);
 				iTween.MoveTo(GOT1RandomNumberClone2,iTween.Hash("position",GOT1Node5.transform.position,"time",0.95f,"easeType",iTween.EaseType.easeInOutCubic));
 				Destroy (GOT1RandomNumberClone2,0.96f);
 				yield return new WaitForSeconds(0.96f);
 
 				// 1 + 2 = 3.
 				GOT1Node5.transform.Find ("Text").GetComponent<Text> ().text = "3";
-				iTween.PunchScale (GOT1Node5, new Vector3 (1f, 1f, 1f) * 0.75f, 0.5f);
-				iTween.PunchScale (GOT1Node5Shadow, new Vector3 (1f, 1f, 1f) * 0.75f, 0.5f);
+				iTween.PunchScale (GOT1Node5, Vector3.one * 0.75f, 0.5f);
+				iTween.PunchScale (GOT1Node5Shadow, Vector3.one * 0.75f, 0.5f);
 				yield return new WaitForSeconds (0.5f);
 
-				iTween.PunchScale(GOT1NumberSet, new Vector3(1f,1f,1f) *1.05f, 0.5f);
+				iTween.PunchScale(GOT1NumberSet, Vector3.one *1.05f, 0.5f);
 				GOT1RandomNumber.GetComponent<Text>().CrossFadeAlpha(1.0f, 0.0f, false);
 				GOT1RandomNumber.GetComponent<Text>().text = "1";
 				iTween.MoveFrom (GOT1RandomNumber, GOT1NumberSet.transform.position, 0.66f);
-				iTween.ScaleFrom (GOT1RandomNumber, new Vector3 (1f, 1f, 1f) * 0.2f, 0.35f);
+				iTween.ScaleFrom (GOT1RandomNumber, Vector3.one * 0.2f, 0.35f);
 				GOT1RandomNumber.GetComponent<Text>().CrossFadeAlpha(1.0f, 0.35f, false);
 				yield return new WaitForSeconds (0.67f);
 
@@ -217,22 +215,22 @@ public partial class Tutorial : MonoBehaviour {
 				yield return StartCoroutine("WaitForKeyTut1N5clicked");
 
 				GOT1Node5.GetComponent<Button>().interactable = false;
-				iTween.PunchScale(GOT1Node5,new Vector3(1f,1f,1f)*0.35f, 1.0f);
-				iTween.PunchScale(GOT1Node5Shadow,new Vector3(1f,1f,1f)*0.35f, 1.0f);
+				iTween.PunchScale(GOT1Node5,Vector3.one*0.35f, 1.0f);
+				iTween.PunchScale(GOT1Node5Shadow,Vector3.one*0.35f, 1.0f);
 				GOT1RandomNumber.GetComponent<Text>().CrossFadeAlpha(0.0f, 0.0f, false);
 				yield return new WaitForSeconds(0.01f);
 				GameObject GOT1RandomNumberClone3 = Instantiate(GOT1RandomNumber);
 				GOT1RandomNumberClone3.transform.SetParent (GOTutScreen1.transform, false);
 				GOT1RandomNumberClone3.tag = "TutClone";
-				iTween.ScaleTo(GOT1RandomNumberClone3, new Vector3 (1f, 1f, 1f) * 0.5f, 0.95f);
+				iTween.ScaleTo(GOT1RandomNumberClone3, Vector3.one * 0.5f, 0.95f);
 				iTween.MoveTo(GOT1RandomNumberClone3,iTween.Hash("position",GOT1Node5.transform.position,"time",0.95f,"easeType",iTween.EaseType.easeInOutCubic));
 				Destroy (GOT1RandomNumberClone3,0.96f);
 				yield return new WaitForSeconds(0.97f);
 
 				// 3 + 1 = 4. This is the target that Node4 and Node3 must add up to.
 				GOT1Node5.transform.Find ("Text").GetComponent<Text> ().text = "4";
-				iTween.PunchScale(GOT1Node5,new Vector3(1f,1f,1f)*0.75f, 0.5f);
-				iTween.PunchScale(GOT1Node5Shadow,new Vector3(1f,1f,1f)*0.75f, 0.5f);
+				iTween.PunchScale(GOT1Node5,Vector3.one*0.75f, 0.5f);
+				iTween.PunchScale(GOT1Node5Shadow,Vector3.one*0.75f, 0.5f);
 				yield return new WaitForSeconds(0.5f);
 
 				// The two child nodes, their shadows and the connecting triangle are activated at
@@ -259,11 +257,11 @@ public partial class Tutorial : MonoBehaviour {
 				GOT1Triangle1.GetComponent<Image>().CrossFadeAlpha(1.0f, 0.75f, false);
 				yield return new WaitForSeconds(0.85f);
 
-				iTween.PunchScale(GOT1NumberSet, new Vector3(1f,1f,1f) *1.05f, 0.5f);
+				iTween.PunchScale(GOT1NumberSet, Vector3.one *1.05f, 0.5f);
 				GOT1RandomNumber.GetComponent<Text>().CrossFadeAlpha(1.0f, 0.0f, false);
 				GOT1RandomNumber.GetComponent<Text>().text = "3";
 				iTween.MoveFrom (GOT1RandomNumber, GOT1NumberSet.transform.position, 0.66f);
-				iTween.ScaleFrom (GOT1RandomNumber, new Vector3 (1f, 1f, 1f) * 0.2f, 0.35f);
+				iTween.ScaleFrom (GOT1RandomNumber, Vector3.one * 0.2f, 0.35f);
 				GOT1RandomNumber.GetComponent<Text>().CrossFadeAlpha(1.0f, 0.35f, false);
 				yield return new WaitForSeconds (0.7f);
 
@@ -276,13 +274,13 @@ public partial class Tutorial : MonoBehaviour {
 				GOT1Node4.GetComponent<Button>().interactable = false;
 				GOT1Hand.SetActive(false);
 				// Node4 gets a larger punch of 1.1 than the 0.35 used on the other taps.
-				iTween.PunchScale(GOT1Node4,new Vector3(1f,1f,1f)*1.1f, 1.0f);
-				iTween.PunchScale(GOT1Node4Shadow,new Vector3(1f,1f,1f)*1.1f, 1.0f);
+				iTween.PunchScale(GOT1Node4,Vector3.one*1.1f, 1.0f);
+				iTween.PunchScale(GOT1Node4Shadow,Vector3.one*1.1f, 1.0f);
 				GOT1RandomNumber.GetComponent<Text>().CrossFadeAlpha(0.0f, 0.0f, false);
 				GameObject GOT1RandomNumberClone4 = Instantiate(GOT1RandomNumber);
 				GOT1RandomNumberClone4.transform.SetParent (GOTutScreen1.transform, false);
 				GOT1RandomNumberClone4.tag = "TutClone";
-				iTween.ScaleTo(GOT1RandomNumberClone4, new Vector3 (1f, 1f, 1f) * 0.5f, 0.95f);
+				iTween.ScaleTo(GOT1RandomNumberClone4, Vector3.one * 0.5f, 0.95f);
 				iTween.MoveTo(GOT1RandomNumberClone4,iTween.Hash("position",GOT1Node4.transform.position,"time",0.95f,"easeType",iTween.EaseType.easeInOutCubic));
 				Destroy (GOT1RandomNumberClone4,0.96f);
 				yield return new WaitForSeconds(0.97f);
@@ -290,15 +288,15 @@ public partial class Tutorial : MonoBehaviour {
 				// Node4 receives 3 and Node3 receives 1. Together they give 3 + 1 = 4, matching
 				// Node5.
 				GOT1Node4.transform.Find ("Text").GetComponent<Text> ().text = "3";
-				iTween.PunchScale(GOT1Node4,new Vector3(1f,1f,1f)*0.75f, 0.5f);
-				iTween.PunchScale(GOT1Node4Shadow,new Vector3(1f,1f,1f)*0.75f, 0.5f);
+				iTween.PunchScale(GOT1Node4,Vector3.one*0.75f, 0.5f);
+				iTween.PunchScale(GOT1Node4Shadow,Vector3.one*0.75f, 0.5f);
 				yield return new WaitForSeconds(0.35f);
 
-				iTween.PunchScale(GOT1NumberSet, new Vector3(1f,1f,1f) *1.05f, 0.5f);
+				iTween.PunchScale(GOT1NumberSet, Vector3.one *1.05f, 0.5f);
 				GOT1RandomNumber.GetComponent<Text>().CrossFadeAlpha(1.0f, 0.0f, false);
 				GOT1RandomNumber.GetComponent<Text>().text = "1";
 				iTween.MoveFrom (GOT1RandomNumber, GOT1NumberSet.transform.position, 0.66f);
-				iTween.ScaleFrom (GOT1RandomNumber, new Vector3 (1f, 1f, 1f) * 0.2f, 0.35f);
+				iTween.ScaleFrom (GOT1RandomNumber, Vector3.one * 0.2f, 0.35f);
 				GOT1RandomNumber.GetComponent<Text>().CrossFadeAlpha(1.0f, 0.35f, false);
 				yield return new WaitForSeconds (0.7f);
 
@@ -310,20 +308,20 @@ public partial class Tutorial : MonoBehaviour {
 
 				GOT1Node3.GetComponent<Button>().interactable = false;
 				GOT1Hand.SetActive(false);
-				iTween.PunchScale(GOT1Node3,new Vector3(1f,1f,1f)*0.35f, 1.0f);
-				iTween.PunchScale(GOT1Node3Shadow,new Vector3(1f,1f,1f)*0.35f, 1.0f);
+				iTween.PunchScale(GOT1Node3,Vector3.one*0.35f, 1.0f);
+				iTween.PunchScale(GOT1Node3Shadow,Vector3.one*0.35f, 1.0f);
 				GOT1RandomNumber.GetComponent<Text>().CrossFadeAlpha(0.0f, 0.0f, false);
 				GameObject GOT1RandomNumberClone5 = Instantiate(GOT1RandomNumber);
 				GOT1RandomNumberClone5.transform.SetParent (GOTutScreen1.transform, false);
 				GOT1RandomNumberClone5.tag = "TutClone";
-				iTween.ScaleTo(GOT1RandomNumberClone5, new Vector3 (1f, 1f, 1f) * 0.5f, 0.95f);
+				iTween.ScaleTo(GOT1RandomNumberClone5, Vector3.one * 0.5f, 0.95f);
 				iTween.MoveTo(GOT1RandomNumberClone5,iTween.Hash("position",GOT1Node3.transform.position,"time",0.95f,"easeType",iTween.EaseType.easeInOutCubic));
 				Destroy (GOT1RandomNumberClone5,0.96f);
 				yield return new WaitForSeconds(0.97f);
 
 				GOT1Node3.transform.Find ("Text").GetComponent<Text> ().text = "1";
-				iTween.PunchScale(GOT1Node3,new Vector3(1f,1f,1f)*0.75f, 0.5f);
-				iTween.PunchScale(GOT1Node3Shadow,new Vector3(1f,1f,1f)*0.75f, 0.5f);
+				iTween.PunchScale(GOT1Node3,Vector3.one*0.75f, 0.5f);
+				iTween.PunchScale(GOT1Node3Shadow,Vector3.one*0.75f, 0.5f);
 				yield return new WaitForSeconds(0.35f);
 
 				// The set and label fade out while the explanatory text scales in from zero. The
@@ -331,7 +329,7 @@ public partial class Tutorial : MonoBehaviour {
 				GOT1NumberSet.GetComponent<Text>().CrossFadeAlpha(0.0f, 0.5f, false);
                 GOT1RandomNumberLabel.GetComponent<Text>().CrossFadeAlpha(0.0f, 0.5f, false);
                 GOT1ExtraText.SetActive(true);
-				iTween.ScaleFrom(GOT1ExtraText, new Vector3 (1f, 1f, 1f) * 0.0f, 0.66f);
+				iTween.ScaleFrom(GOT1ExtraText, Vector3.one * 0.0f, 0.66f);
 				yield return new WaitForSeconds (2.0f);
 
 				GOT1ExtraText.GetComponent<Text>().CrossFadeAlpha(0.0f, 1.0f, false);
@@ -346,8 +344,8 @@ public partial class Tutorial : MonoBehaviour {
 				// This 1.77 s wait gives the indicators time to move before Node5 reacts.
 				yield return new WaitForSeconds(1.77f);
 
-				iTween.PunchScale (GOT1Node5, new Vector3 (1f, 1f, 1f) * 1.025f, 2.0f);
-				iTween.PunchScale (GOT1Node5Shadow, new Vector3 (1f, 1f, 1f) * 1.025f, 2.0f);
+				iTween.PunchScale (GOT1Node5, Vector3.one * 1.025f, 2.0f);
+				iTween.PunchScale (GOT1Node5Shadow, Vector3.one * 1.025f, 2.0f);
 				GOT1Node5.GetComponent<Image>().color = WonColor;
 				// 4 − (3 + 1) = 0. Node5 is marked with WonColor and cleared, which completes the
 				// merge.

@@ -61,7 +61,6 @@ namespace UnityEngine {
 			live.Add (this);
 		}
 
-		public GameObject gameObject => this;
 		public bool activeInHierarchy => activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
 		public void SetActive (bool value) {
